@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class Hit_Normal : AS_BulletHiter
+{
+	public override void OnHit(RaycastHit hit, AS_Bullet bullet)
+	{
+		// dist is computed here but nothing below reads it.
+		float dist = Vector3.Distance(bullet.pointShoot, hit.point);
+		
+		AddAudio(hit.point);
+		base.OnHit(hit, bullet);
+	}
+	
+}

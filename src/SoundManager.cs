@@ -1,0 +1,39 @@
+using UnityEngine;
+
+//this class is just to play the sound.....
+public class SoundManager : MonoBehaviour
+{
+	public AudioClip clickSound;
+	static SoundManager instance=null;
+	/// <summary>
+	/// Only the first SoundManager becomes the instance. A later duplicate removes its own
+	/// component, so one click sound carries across scenes.
+	/// </summary>
+	void Awake ()
+	{
+		if (instance != null) {
+			Destroy (this);
+			return;
+		}
+
+		instance = this;
+	}
+	void Start ()
+	{
+		DontDestroyOnLoad (this.gameObject);
+	}
+	void Update ()
+	{
+	}
+	void OnDestroy ()
+	{
+		if (instance == this) {
+			instance = null;
+		}
+	}
+	//to play the sound
+	public void playSound(AudioClip clip){
+			// Plays the clip already on the AudioSource, not the one passed in.
+			GetComponent<AudioSource> ().Play ();
+	}
+}
