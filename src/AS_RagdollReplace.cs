@@ -1,6 +1,7 @@
 using UnityEngine;
 public class AS_RagdollReplace : MonoBehaviour
 {
+	public AS_RagdollReplace(System.UIntPtr ptr) : base(ptr) { }
 	public GameObject LootAtObject;
 	
 	// Use this for initialization

@@ -1,6 +1,7 @@
 using UnityEngine;
 
 public class AdsInappManager : MonoBehaviour {
+	public AdsInappManager(System.UIntPtr ptr) : base(ptr) { }
 
 	private static AdsInappManager instance = null;
 

@@ -4,6 +4,7 @@ using UnityEngine.UI;
 
 public class CallAdmobVS : MonoBehaviour
 {
+    public CallAdmobVS(UIntPtr ptr) : base(ptr) { }
 
     public event Action<bool> RateStateChanged;
 

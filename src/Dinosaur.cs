@@ -3,6 +3,7 @@ using System.Collections;
 
 public class Dinosaur : MonoBehaviour
 {
+    public Dinosaur(System.UIntPtr ptr) : base(ptr) { }
     public float health = 100f;
     private float moveSpeed = 1f;
     private GameObject fpc;

@@ -4,6 +4,7 @@ using UnityEngine;
 
 public class Hit_Body : AS_BulletHiter
 {
+	public Hit_Body(System.UIntPtr ptr) : base(ptr) { }
 	public int Suffix = 0;
 	public float DamageMult = 1.0f;
     // Use this for initialization

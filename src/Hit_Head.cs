@@ -3,6 +3,7 @@ using UnityEngine;
 [RequireComponent(typeof(CapsuleCollider))]
 public class Hit_Head : AS_BulletHiter 
 {
+	public Hit_Head(System.UIntPtr ptr) : base(ptr) { }
 	public int Suffix = 2;
 	public float DamageMult = 3.0f;
     // Use this for initialization

@@ -2,6 +2,7 @@ using UnityEngine;
 
 public class Hit_Normal : AS_BulletHiter
 {
+	public Hit_Normal(System.UIntPtr ptr) : base(ptr) { }
 	public override void OnHit(RaycastHit hit, AS_Bullet bullet)
 	{
 		// dist is computed here but nothing below reads it.

@@ -5,6 +5,7 @@ using UnityEngine;
 /// settings when Next is pressed.
 /// </summary>
 public class LevelCompleted : MonoBehaviour {
+	public LevelCompleted(System.UIntPtr ptr) : base(ptr) { }
 
 	public AudioClip completedSound; 
 	// Use this for initialization

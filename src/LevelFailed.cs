@@ -1,6 +1,7 @@
 using UnityEngine;
 
 public class LevelFailed : MonoBehaviour {
+	public LevelFailed(System.UIntPtr ptr) : base(ptr) { }
 
 	public AudioClip sound;
 	// Use this for initialization

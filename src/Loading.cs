@@ -4,6 +4,7 @@ using UnityEngine;
 /// Waits until scene 3 is fully streamed, then resets timeScale before loading it.
 /// </summary>
 public class Loading : MonoBehaviour {
+	public Loading(System.UIntPtr ptr) : base(ptr) { }
 	
 	
 	// Update is called once per frame

@@ -1,6 +1,7 @@
 using UnityEngine;
 
 public class Menu : MonoBehaviour {
+	public Menu(System.UIntPtr ptr) : base(ptr) { }
 	// Use this for initialization
 	void Start () {
 	}

@@ -2,6 +2,7 @@ using System;
 using UnityEngine;
 public class Muzzle : MonoBehaviour
 {
+    public Muzzle(UIntPtr ptr) : base(ptr) { }
     public GameObject dino;
     public GameObject dino2;
     public GUITexture gamePauseButton;
@@ -45,6 +46,8 @@ public class Muzzle : MonoBehaviour
         totaldinos= type1Dinos + type2Dinos;
         target.text = "TARGET: "+ totaldinos;
         current.text = "CURRENT: 0";
+        for (int i = 0; i < type1Dinos; i++) CreateDinos();
+        for (int i = 0; i < type2Dinos; i++) CreateDinos2();
         isGamePaused = false;
         isgameStarted = true;
     }

@@ -4,6 +4,7 @@ using UnityEngine.Rendering;
 
 public class PauseScript : MonoBehaviour
 {
+	public PauseScript(System.UIntPtr ptr) : base(ptr) { }
 	public GUITexture resumeButtonTexture;
 	public GUITexture replayButtonTexture;
 	public GUITexture mainMenuButtonTexture;

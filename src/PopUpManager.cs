@@ -3,6 +3,7 @@ using UnityEngine.UI;
 
 public class PopUpManager : MonoBehaviour
 {
+    public PopUpManager(System.UIntPtr ptr) : base(ptr) { }
     public Image okButton;
     public GameObject popUpCanvas;
     public Text popUpHeadingText;

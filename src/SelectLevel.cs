@@ -5,6 +5,7 @@ using UnityEngine.UI;
 //this class is used for selecting the levels .....
 public class SelectLevel : MonoBehaviour
 {
+	public SelectLevel(System.UIntPtr ptr) : base(ptr) { }
 	public Sprite lockImage;
 	public Image lvl1;
 	public Image lvl2;

@@ -3,6 +3,7 @@ using UnityEngine;
 //this class is just to play the sound.....
 public class SoundManager : MonoBehaviour
 {
+	public SoundManager(System.UIntPtr ptr) : base(ptr) { }
 	public AudioClip clickSound;
 	static SoundManager instance=null;
 	/// <summary>
