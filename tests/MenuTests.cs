@@ -46,11 +46,7 @@ public class MenuTests : Play
 		Assert.Equal(0, Engine.scene);
 		Run("click Menu playClicked", "click SelectLevel levelClicked 1");
 		Assert.Equal(2, Engine.scene);
-		Assert.Equal(1, PlayerPrefs.GetInt("currentLevel"));
-		Assert.Equal(2, PlayerPrefs.GetInt("type1Dinos"));
-		Assert.Equal(2, PlayerPrefs.GetInt("type2Dinos"));
-		Assert.Equal(100f, PlayerPrefs.GetFloat("maxTime"));
-		Assert.Equal(100f, PlayerPrefs.GetFloat("healthLoss"));
+		AssertLevelSettings(1, 2, 2, 100, 100);
 	}
 
 	[Fact]

@@ -51,6 +51,15 @@ public abstract class Play : IDisposable
 		Assert.Equal(scene, Engine.scene);
 	}
 
+	protected static void AssertLevelSettings(int level, int type1Dinos, int type2Dinos, float maxTime, float healthLoss)
+	{
+		Assert.Equal(level, PlayerPrefs.GetInt("currentLevel"));
+		Assert.Equal(type1Dinos, PlayerPrefs.GetInt("type1Dinos"));
+		Assert.Equal(type2Dinos, PlayerPrefs.GetInt("type2Dinos"));
+		Assert.Equal(maxTime, PlayerPrefs.GetFloat("maxTime"));
+		Assert.Equal(healthLoss, PlayerPrefs.GetFloat("healthLoss"));
+	}
+
 	protected static T Find<T>(string name) where T : class
 	{
 		return GameObject.Find(name)?.GetComponent<T>();

@@ -17,11 +17,7 @@ public class ScreensTests : Play
 		Open(4);
 		Run("click LevelCompleted nextButtonClicked");
 		Assert.Equal(2, Engine.scene);
-		Assert.Equal(4, PlayerPrefs.GetInt("currentLevel"));
-		Assert.Equal(2, PlayerPrefs.GetInt("type1Dinos"));
-		Assert.Equal(3, PlayerPrefs.GetInt("type2Dinos"));
-		Assert.Equal(135f, PlayerPrefs.GetFloat("maxTime"));
-		Assert.Equal(50f, PlayerPrefs.GetFloat("healthLoss"));
+		AssertLevelSettings(4, 2, 3, 135, 50);
 	}
 
 	[Fact]
@@ -32,8 +28,7 @@ public class ScreensTests : Play
 		Assert.Equal(1, PlayerPrefs.GetInt("level10Cleared"));
 		Assert.False(PlayerPrefs.HasKey("level11Cleared"));
 		Run("click LevelCompleted nextButtonClicked");
-		Assert.Equal(10, PlayerPrefs.GetInt("currentLevel"));
-		Assert.Equal(250f, PlayerPrefs.GetFloat("maxTime"));
+		AssertLevelSettings(10, 4, 3, 250, 20);
 	}
 
 	[Fact]
