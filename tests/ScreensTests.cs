@@ -9,11 +9,7 @@ public class ScreensTests : Play
 		PlayerPrefs.SetInt("currentLevel", 3);
 		Open(4);
 		Assert.Equal(1, PlayerPrefs.GetInt("level4Cleared"));
-		Run("click LevelCompleted homeButtonClick");
-		Assert.Equal(0, Engine.scene);
-		Open(4);
-		Run("key escape");
-		Assert.Equal(0, Engine.scene);
+		HomeAndEscapeGoToTheMenu(4, "click LevelCompleted homeButtonClick");
 		Open(4);
 		Run("click LevelCompleted nextButtonClicked");
 		Assert.Equal(2, Engine.scene);
@@ -39,11 +35,17 @@ public class ScreensTests : Play
 		Run("wait 0.1", "click LevelFailed replayButtonClicked", "wait 0.1");
 		Assert.Equal(3, Engine.scene);
 		Assert.Equal("TARGET: 4", Find<GUIText>("Target").text);
-		Open(5);
-		Run("click LevelFailed homeButtonClicked");
-		Assert.Equal(0, Engine.scene);
-		Open(5);
-		Run("key escape");
-		Assert.Equal(0, Engine.scene);
+		HomeAndEscapeGoToTheMenu(5, "click LevelFailed homeButtonClicked");
+	}
+
+	// Leaves the open screen by its home button, opens it again and leaves it by Escape.
+	static void HomeAndEscapeGoToTheMenu(int screen, string home)
+	{
+		foreach (string command in new[] { home, "key escape" })
+		{
+			Open(screen);
+			Game.Run(command);
+			Assert.Equal(0, Engine.scene);
+		}
 	}
 }
