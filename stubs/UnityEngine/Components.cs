@@ -104,7 +104,8 @@ namespace UnityEngine
 
 	public static class Random
 	{
-		static readonly System.Random generator = new System.Random();
+		// Seeded anew by each Engine.Start, so a run replays the same way.
+		internal static System.Random generator;
 
 		// The upper bound is excluded.
 		public static int Range(int min, int max)

@@ -44,6 +44,7 @@ namespace UnityEngine
 			quit = false;
 			levelToLoad = -1;
 			Time.timeScale = 1;
+			Random.generator = new System.Random(0);
 			Input.Clear();
 			Load(firstScene);
 		}
