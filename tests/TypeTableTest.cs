@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.InteropServices;
 using UnityEngine.Internal;
 using Xunit;
 
@@ -25,9 +24,7 @@ public class TypeTableTest
 		object built = null;
 		for (int id = 1; id <= 63; id++)
 		{
-			GCHandle handle = GCHandle.FromIntPtr(UnityTypeHandles.GetUnityType(id));
-			built = ((UnityTypeFactoryBase)handle.Target).CreateInstance();
-			handle.Free();
+			built = Scenes.Create(id);
 			Assert.Equal(Built[id - 1], built?.GetType().Name);
 		}
 		Assert.Equal(Activator.CreateInstance(built.GetType()), built);
