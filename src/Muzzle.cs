@@ -71,7 +71,8 @@ public class Muzzle : MonoBehaviour
 
         }
 
-        // Nothing below runs until Start has read the saved settings and set totaldinos.
+        // Nothing below runs until Start has read the saved settings and set totaldinos, nor
+        // after the level is won.
         if (!isgameStarted)
         {
             return;
@@ -101,6 +102,9 @@ public class Muzzle : MonoBehaviour
 
         if (dinosKilled >= totaldinos)
         {
+            // From the next frame on, Update stops at the started check, so the countdown cannot
+            // fail a won level and the completed screen and sound start only once.
+            isgameStarted = false;
             StartCoroutine(showCompleted());
             gameObject.GetComponent<AudioSource>().clip = completedSound;
             gameObject.GetComponent<AudioSource>().Play();

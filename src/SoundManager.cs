@@ -34,7 +34,6 @@ public class SoundManager : MonoBehaviour
 	}
 	//to play the sound
 	public void playSound(AudioClip clip){
-			// Plays the clip already on the AudioSource, not the one passed in.
-			GetComponent<AudioSource> ().Play ();
+			GetComponent<AudioSource> ().PlayOneShot (clip);
 	}
 }

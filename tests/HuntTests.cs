@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -43,10 +44,13 @@ public class HuntTests : Play
 		Assert.All(Dinosaurs().Skip(1), d => Assert.Equal(100f, d.health));
 		Run("wait 3");
 		Assert.DoesNotContain(first, Dinosaurs());
+		Find<Muzzle>("DetectiveGameObject").timer = 2;
+		List<string> heard = new List<string>();
 		foreach (string shot in new[] { "Pteranodon(Clone) 1", "Raptor(Clone) 1", "Raptor(Clone) 2" })
-			Run("shoot " + shot, "shoot " + shot, "wait 0.1");
+			heard.AddRange(Run("shoot " + shot, "shoot " + shot, "wait 0.1"));
 		Assert.Equal("CURRENT: 4", Find<GUIText>("Current").text);
-		Assert.Contains("sound: completed", Run("wait 1.5"));
+		heard.AddRange(Run("wait 1.5"));
+		Assert.Single(heard, "sound: completed");
 		Assert.Equal(3, Engine.scene);
 		Run("wait 1");
 		Assert.Equal(4, Engine.scene);

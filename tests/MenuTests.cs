@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -89,5 +91,9 @@ public class MenuTests : Play
 		Run("key escape");
 		Assert.Equal("Alert", Find<Text>("Heading").text);
 		Assert.Equal(new[] { "sound: click", "scene 1 loaded" }, Run("click Menu playClicked"));
+		StringWriter heard = new StringWriter();
+		Console.SetOut(heard);
+		Find<SoundManager>("SoundManager").playSound(new AudioClip { name = "completed" });
+		Assert.Equal("sound: completed", heard.ToString().Trim());
 	}
 }

@@ -204,6 +204,11 @@ namespace UnityEngine
 
 		public void Play()
 		{
+			PlayOneShot(clip);
+		}
+
+		public void PlayOneShot(AudioClip clip)
+		{
 			Console.WriteLine("sound: " + (clip == null ? "none" : clip.name));
 		}
 
