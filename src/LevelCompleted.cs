@@ -13,12 +13,12 @@ public class LevelCompleted : MonoBehaviour {
 		// Unlocking happens as soon as the screen opens, so the next level stays unlocked even if
 		// the player goes home instead. For example, currentLevel 3 sets level4Cleared, and 10
 		// sets level10Cleared again. A missing key reads as 0, which unlocks level 1.
-		int temp = PlayerPrefs.GetInt("currentLevel");
-		if(temp<10)
+		int level = PlayerPrefs.GetInt("currentLevel");
+		if(level<10)
 		{
-			temp++;
+			level++;
 		}
-		PlayerPrefs.SetInt("level"+temp+"Cleared",1);
+		PlayerPrefs.SetInt("level"+level+"Cleared",1);
 		PlayerPrefs.Save();
 		GameObject.Find("AdsInAppManager").GetComponent<AdsInappManager>().showInterstitialAd();
 		GameObject.Find("AdsInAppManager").GetComponent<AdsInappManager>().showVideoAd();
