@@ -57,7 +57,6 @@ public static class Game
 	{
 		GameObject target = Engine.Objects.Where(o => o.name == objectName).ElementAt(n - 1);
 		AS_Bullet bullet = (AS_Bullet)Scenes.Create(8);
-		bullet.pointShoot = GameObject.Find("Player")?.transform.position ?? target.transform.position;
 		foreach (AS_BulletHiter hiter in target.GetComponents<AS_BulletHiter>())
 		{
 			Engine.Send(hiter, "OnHit", new RaycastHit { point = target.transform.position }, bullet);

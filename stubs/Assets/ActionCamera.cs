@@ -46,9 +46,6 @@ public class AS_SoundOnHit : MonoBehaviour
 
 public class AS_Bullet : MonoBehaviour
 {
-	// Where the bullet was fired from.
-	public Vector3 pointShoot;
-
 	public AS_Bullet(UIntPtr ptr) : base(ptr) { }
 }
 
